@@ -16,21 +16,25 @@ namespace UserGroupBrowse{
             // Strips any domain or claims prefix so "DOMAIN\jsmith" and "jsmith" compare equal.
             userName = pGetUserNameOnly(userName);
 
-            SPWeb web = SPControl.GetContextWeb(HttpContext.Current);
+            SPWeb contextWeb = SPControl.GetContextWeb(HttpContext.Current);
             string userGroupNameFound = string.Empty;
             SPSecurity.RunWithElevatedPrivileges(delegate(){
-                foreach (SPUser user in web.AllUsers) {
-                    string loginNameOnly = pGetUserNameOnly(user.LoginName);
-                    if (loginNameOnly == userName) {
-                        userGroupNameFound = user.LoginName;
-                        break;
+                // The context web keeps the caller's rights: open it again under elevation.
+                using (SPSite site = new SPSite(contextWeb.Url))
+                using (SPWeb web = site.OpenWeb()) {
+                    foreach (SPUser user in web.AllUsers) {
+                        string loginNameOnly = pGetUserNameOnly(user.LoginName);
+                        if (loginNameOnly == userName) {
+                            userGroupNameFound = user.LoginName;
+                            break;
+                        }
                     }
-                }
-                //check if it is a SharePoint UserGroup
-                for (int i = 0; i < web.AssociatedGroups.Count; i++) {
-                    if (web.AssociatedGroups[i].Name == userName) {
-                        userGroupNameFound = web.AssociatedGroups[i].Name;
-                        break;
+                    //check if it is a SharePoint UserGroup
+                    for (int i = 0; i < web.AssociatedGroups.Count; i++) {
+                        if (web.AssociatedGroups[i].Name == userName) {
+                            userGroupNameFound = web.AssociatedGroups[i].Name;
+                            break;
+                        }
                     }
                 }
             });//run with elevated privileges
